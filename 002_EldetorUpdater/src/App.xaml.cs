@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace Eldetor.Updater {
+    /// <summary>
+    /// App
+    /// </summary>
+    public sealed partial class App : Application {
+    }
+}
