@@ -30,7 +30,6 @@ public static class Program
         var path = Assembly.GetEntryAssembly().Location;
         var directory = Path.GetDirectoryName(path);
         var exe = Path.Combine(directory, "Eldetor.Updater.Gui.exe");
-        // Process.Start returns without waiting for the updater to exit.
-        Process.Start(new ProcessStartInfo { FileName = exe });
+        Process.Start(new ProcessStartInfo { FileName = exe }).WaitForExit();
     }
 }
