@@ -11,7 +11,7 @@ public static class Program
     [STAThread]
     static void Main(string[] args)
     {
-        bool createdNew = true;
+        bool createdNew;
         var mutexName = "Eldetor.Updater.Mutex";
 
         // Owning the named mutex keeps a second launcher from starting the updater; disposing it
